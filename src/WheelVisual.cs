@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class WheelVisual : MonoBehaviour
+{
+	public WheelCollider myWheelCollider;
+
+	public WheelVisual()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		RaycastHit hit;
+		Vector3 wheelPosition;
+		// Treats rpm/100 as revolutions per second. At 100 rpm that is 360 degrees per second.
+		base.transform.Rotate(this.myWheelCollider.rpm / (float)100 * 360 * Time.deltaTime, (float)0, (float)0);
+		float steerY = this.myWheelCollider.steerAngle - base.transform.localEulerAngles.z;
+		Vector3 angles = base.transform.localEulerAngles;
+		angles.y = steerY;
+		base.transform.localEulerAngles = angles;
+		hit = default(RaycastHit);
+		wheelPosition = default(Vector3);
+		// Casts down over radius plus suspension travel. On a hit, the wheel centre sits one
+		// radius above the contact point; otherwise the wheel hangs at full suspension extension.
+		if (Physics.Raycast(this.myWheelCollider.transform.position, -this.myWheelCollider.transform.up, out hit, this.myWheelCollider.radius + this.myWheelCollider.suspensionDistance))
+		{
+			wheelPosition = hit.point + this.myWheelCollider.transform.up * this.myWheelCollider.radius;
+			base.transform.position = wheelPosition;
+		}
+		else
+		{
+			wheelPosition = this.myWheelCollider.transform.position - this.myWheelCollider.transform.up * this.myWheelCollider.suspensionDistance;
+			base.transform.position = wheelPosition;
+		}
+	}
+}

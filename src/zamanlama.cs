@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class zamanlama : MonoBehaviour
+{
+	public float timer;
+
+	[NonSerialized]
+	public static float firsttimer;
+
+	public GUIText guitime;
+
+	[NonSerialized]
+	public static float timerUp;
+
+	public zamanlama()
+	{
+	}
+
+	public virtual void Start()
+	{
+		Time.timeScale = (float)1;
+		carpma.gameover = false;
+		// The full level duration, captured once. Star grading measures elapsed time against it.
+		zamanlama.firsttimer = this.timer;
+	}
+
+	public virtual void Update()
+	{
+		// Published before the decrement, so it lags one frame. The timer can end slightly below
+		// zero, because the last deltaTime is not clamped.
+		zamanlama.timerUp = this.timer;
+		this.zaman();
+	}
+
+	public virtual void zaman()
+	{
+		if (this.timer > 0)
+		{
+			this.timer -= Time.deltaTime;
+			Time.timeScale = 1f;
+		}
+		this.guitime.text = this.timer.ToString("0");
+	}
+}
