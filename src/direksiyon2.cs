@@ -17,10 +17,9 @@ public class direksiyon2 : MonoBehaviour {
 	public Texture2D direksiyonTexture; 		// Direksiyon resminin bulunduğu Texture.
 	
 	/// <summary>
-	/// A separate static. CarControleScript and direksiyondöndür read direksiyon.direksiyonEgim,
-	/// not this field.
+	/// Stands for direksiyon.direksiyonEgim, which CarControleScript and direksiyondöndür read.
 	/// </summary>
-	public static float direksiyonEgim; 			// Direksiyonun o andaki dönüş açısı.
+	public static float direksiyonEgim { get { return direksiyon.direksiyonEgim; } set { direksiyon.direksiyonEgim = value; } } 			// Direksiyonun o andaki dönüş açısı.
 	bool direksiyonTutuluyor;					// Direksiyona dokunup dokunmadığımız bilgisini tutan değer.
 	Rect direksiyonKonum;						// Direksiyon Texture'ının sahip olduğu dikdörtgenin, ekrana yansıyan konum ve boyut bilgisi
 	Vector2 direksiyonMerkez;					// Direksiyon Texture'ının sahip olduğu dikdörtgenin, ekrana yansıyan merkez bilgisi

@@ -18,8 +18,8 @@ public class fren : MonoBehaviour {
 	
 					if( Input.GetTouch(i).phase == TouchPhase.Began)
 					{
-						// Sets the static on gaz, which the gas button shares: -2 on press and
-						// while moving, 0 on release.
+						// Sets the car's throttle through gaz.motorInput2, which the gas pedal shares: -2
+						// on press and while moving, 0 on release.
 						gaz.motorInput2 = -2;
 					}
 					if( Input.GetTouch(i).phase == TouchPhase.Moved)

@@ -4,7 +4,7 @@ using UnityEngine;
 public class gaz : MonoBehaviour {
 
 	public GUITexture buton;	
-	public static float motorInput2;
+	public static float motorInput2 { get { return gazfrenbuton.motorInput; } set { gazfrenbuton.motorInput = value; } }	// The throttle the car reads.
 	public int degerMotor;
 	
 	public virtual void OnGUI() {

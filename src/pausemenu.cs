@@ -66,6 +66,7 @@ public class pausemenu : MonoBehaviour
 			}
 			if (GUI.Button(new Rect((float)Screen.width * 0.5f, (float)(Screen.height / 2), (float)Screen.width * 0.0945f, (float)Screen.height * 0.11f), this.guiSound))
 			{
+				AudioListener.volume = (AudioListener.volume == (float)0) ? (float)1 : (float)0;
 			}
 			// Only closes the menu. The next Update then restores timeScale to 1.
 			if (GUI.Button(new Rect((float)Screen.width * 0.5f + (float)Screen.width * 0.1f, (float)(Screen.height / 2), (float)Screen.width * 0.0945f, (float)Screen.height * 0.11f), this.guiexit))
@@ -76,7 +77,7 @@ public class pausemenu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Maps switchDegis 1..20 to the scene "levelN". Any other value does nothing, so each scene
+	/// Maps switchDegis 1..30 to the scene "levelN". Any other value does nothing, so each scene
 	/// must set it in the inspector.
 	/// </summary>
 	public virtual void RestartYapma()
@@ -142,6 +143,36 @@ public class pausemenu : MonoBehaviour
 			break;
 		case 20:
 			Application.LoadLevel("level20");
+			break;
+		case 21:
+			Application.LoadLevel("level21");
+			break;
+		case 22:
+			Application.LoadLevel("level22");
+			break;
+		case 23:
+			Application.LoadLevel("level23");
+			break;
+		case 24:
+			Application.LoadLevel("level24");
+			break;
+		case 25:
+			Application.LoadLevel("level25");
+			break;
+		case 26:
+			Application.LoadLevel("level26");
+			break;
+		case 27:
+			Application.LoadLevel("level27");
+			break;
+		case 28:
+			Application.LoadLevel("level28");
+			break;
+		case 29:
+			Application.LoadLevel("level29");
+			break;
+		case 30:
+			Application.LoadLevel("level30");
 			break;
 		}
 	}
