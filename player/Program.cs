@@ -167,13 +167,18 @@ public static class Program
 			Type type = c.GetType();
 			if (c is Transform)
 				continue;
-			foreach (MemberInfo m in type.GetFields(BindingFlags.Public | BindingFlags.Instance).Cast<MemberInfo>().Concat(type.GetProperties(BindingFlags.Public | BindingFlags.Instance)))
+			foreach (MemberInfo m in Members(type, BindingFlags.Instance))
 				if (m.DeclaringType != typeof(Component) && m.DeclaringType != typeof(UnityEngine.Object))
 					Console.Out.WriteLine(type.Name + "." + m.Name + " = " + Format(Value(m, c)));
 			if (c is MonoBehaviour)
-				foreach (MemberInfo m in type.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly).Cast<MemberInfo>().Concat(type.GetProperties(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly)))
+				foreach (MemberInfo m in Members(type, BindingFlags.Static | BindingFlags.DeclaredOnly))
 					Console.Out.WriteLine(type.Name + "." + m.Name + " = " + Format(Value(m, null)));
 		}
+	}
+
+	static MemberInfo[] Members(Type type, BindingFlags flags)
+	{
+		return type.GetFields(BindingFlags.Public | flags).Cast<MemberInfo>().Concat(type.GetProperties(BindingFlags.Public | flags)).ToArray();
 	}
 
 	static object Value(MemberInfo m, object target)
