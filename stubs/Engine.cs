@@ -143,10 +143,11 @@ namespace UnityEngine
 			foreach (GameObject o in objects)
 			{
 				GUIText t = o.GetComponent<GUIText>();
-				if (t != null && t.enabled && !t.shown)
+				if (t == null)
+					continue;
+				if (t.enabled && !t.shown)
 					Console.Out.WriteLine("text: " + t.text);
-				if (t != null)
-					t.shown = t.enabled;
+				t.shown = t.enabled;
 			}
 		}
 	}

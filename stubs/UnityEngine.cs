@@ -207,10 +207,10 @@ namespace UnityEngine
 			hitInfo = default(RaycastHit);
 			if (direction.y >= 0 || origin.y < 0)
 				return false;
-			float along = origin.y / -direction.y * direction.magnitude;
-			if (along > distance)
+			float along = origin.y / -direction.y;
+			if (along * direction.magnitude > distance)
 				return false;
-			hitInfo.point = origin + direction * (origin.y / -direction.y);
+			hitInfo.point = origin + direction * along;
 			return true;
 		}
 	}
