@@ -86,6 +86,8 @@ public static class Scenes
 			controls.AddComponent<direksiyon2>();
 		else
 		{
+			// Unity sets no order between scripts; the pause menu's Update runs before the timer's.
+			controls.AddComponent<pausemenu>().switchDegis = n;
 			zamanlama timer = controls.AddComponent<zamanlama>();
 			timer.timer = 60;
 			timer.guitime = new GameObject("timer").AddComponent<GUIText>();
@@ -99,8 +101,6 @@ public static class Scenes
 		ayna mirror = controls.AddComponent<ayna>();
 		for (int i = 1; i <= 4; i++)
 			Set(mirror, "cam" + i, new GameObject("cam" + i).AddComponent<Camera>());
-		if (!free)
-			controls.AddComponent<pausemenu>().switchDegis = n;
 
 		new GameObject("steeringwheel").AddComponent<direksiyondöndür>();
 		if (free)

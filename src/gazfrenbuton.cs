@@ -13,6 +13,8 @@ public class gazfrenbuton : MonoBehaviour
 		
 		public static float motorInput;
 		public bool ileri = true;
+		// The finger that last pressed each button; -1 before any press.
+		int gazParmak = -1, frenParmak = -1;
 
 		public GUISkin guiSkiGaz;
 		public GUISkin guiSkiFren;
@@ -52,15 +54,19 @@ public class gazfrenbuton : MonoBehaviour
 			Vector2 a = new Vector2(ua.position.x, Screen.height-ua.position.y);
 			
 			if (ua.phase == TouchPhase.Began && gazButonRect.Contains(a))
+			{
 				motorInput = motorIleri ; // Bu değişken CarControleScript scriptinde kullanılıyor
+				gazParmak = ua.fingerId;
+			}
 			
-			// A release only counts inside the rect. A touch ending elsewhere leaves motorInput
-			// unchanged.
-			if (ua.phase == TouchPhase.Ended && gazButonRect.Contains(a))
+			// The finger that pressed a button lets it go, wherever that finger ends or is
+			// canceled.
+			if ((ua.phase == TouchPhase.Ended || ua.phase == TouchPhase.Canceled) && ua.fingerId == gazParmak)
 				motorInput = 0;
 			
 			if (ua.phase == TouchPhase.Began && frenButonRect.Contains(a))
 			{
+				frenParmak = ua.fingerId;
 				// Brakes only the front wheels. CarControleScript rewrites the rear motor torque
 				// every FixedUpdate.
 				wheelFR.brakeTorque = 150;
@@ -70,7 +76,7 @@ public class gazfrenbuton : MonoBehaviour
 				wheelRL.motorTorque = 0;
 			}
 			
-			if (ua.phase == TouchPhase.Ended && frenButonRect.Contains(a))
+			if ((ua.phase == TouchPhase.Ended || ua.phase == TouchPhase.Canceled) && ua.fingerId == frenParmak)
 			{
 				wheelFR.brakeTorque = 0;
 				wheelFL.brakeTorque = 0;

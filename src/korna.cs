@@ -20,12 +20,15 @@ public class korna : MonoBehaviour
 	}
 	
 	public virtual void  OnGUI (){
-		// The horn plays only while the button reports held. Any OnGUI pass without that stops it.
+		// The horn starts when the button is first reported held and plays on while it stays held.
+		// Only a Repaint pass reports the hold, so only a Repaint pass without it stops the horn.
 		if(GUI.RepeatButton(new Rect(Screen.width-50,Screen.height/2,45,45),kornaGui)){
+			if(!audio.isPlaying){
 			audio.clip = kornaSes;
 			audio.Play();
+			}
 	}
-		else{
+		else if(Event.current.type == EventType.Repaint){
 			audio.Stop();
 		}
 		

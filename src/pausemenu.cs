@@ -5,7 +5,8 @@ using UnityEngine;
 public class pausemenu : MonoBehaviour
 {
 	/// <summary>
-	/// Shared with pausemenuacma. Being static, it keeps its value across scene loads.
+	/// Shared with pausemenuacma. Being static, it keeps its value across scene loads, so Start
+	/// closes the menu in each new scene.
 	/// </summary>
 	[NonSerialized]
 	public static bool GUIEnabled;
@@ -26,6 +27,11 @@ public class pausemenu : MonoBehaviour
 
 	static pausemenu()
 	{
+	}
+
+	public virtual void Start()
+	{
+		pausemenu.GUIEnabled = false;
 	}
 
 	/// <summary>

@@ -39,7 +39,9 @@ public class zamanlama : MonoBehaviour
 		if (this.timer > 0)
 		{
 			this.timer -= Time.deltaTime;
-			Time.timeScale = 1f;
+			// Time runs while the clock does, unless the pause menu holds it.
+			if (!pausemenu.GUIEnabled)
+				Time.timeScale = 1f;
 		}
 		this.guitime.text = this.timer.ToString("0");
 	}

@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine's player loop: the scene's objects, the frame (Start, FixedUpdate,
-// Update, coroutines, OnGUI) and scene loading. The player in player/ builds the scenes and drives it.
+// Stand-in for the Unity engine's player loop: the scene's objects, the frame (audio time, Start,
+// FixedUpdate, Update, coroutines, OnGUI's Layout and Repaint passes) and scene loading. The player
+// in player/ builds the scenes and drives it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -85,6 +86,10 @@ namespace UnityEngine
 		public static bool Frame()
 		{
 			Time.deltaTime = Time.timeScale / 60f;
+			foreach (GameObject o in objects)
+				foreach (Component c in o.components)
+					if (c is AudioSource && ((AudioSource)c).isPlaying)
+						((AudioSource)c).time += 1 / 60f;
 			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 			foreach (GameObject o in objects.ToArray())
 				foreach (Component c in o.components)
@@ -115,11 +120,13 @@ namespace UnityEngine
 				co.fresh = false;
 			}
 			GUI.drawn.Clear();
-			foreach (MonoBehaviour s in scripts)
-			{
-				GUI.matrix = Matrix4x4.identity;
-				Call(s, "OnGUI");
-			}
+			foreach (EventType pass in new[] { EventType.Layout, EventType.Repaint })
+				foreach (MonoBehaviour s in scripts)
+				{
+					Event.current.type = pass;
+					GUI.matrix = Matrix4x4.identity;
+					Call(s, "OnGUI");
+				}
 			ShowTexts();
 			Input.EndFrame();
 			if (Application.pendingLevel < 0 || quit)

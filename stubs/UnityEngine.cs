@@ -144,10 +144,13 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float pitch = 1;
 		public bool isPlaying;
+		// Seconds played since the clip last started; the engine moves it on each frame.
+		public float time;
 
 		public void Play()
 		{
 			isPlaying = true;
+			time = 0;
 		}
 
 		public void Stop()
@@ -354,6 +357,15 @@ namespace UnityEngine
 		}
 	}
 
+	public enum EventType { Layout, Repaint }
+
+	// The event that OnGUI is called for: a Layout pass, then one that takes the input and draws.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public static class GUI
 	{
 		public static GUISkin skin;
@@ -361,22 +373,24 @@ namespace UnityEngine
 		// What this frame drew: kind, rect, texture name and rotation in degrees.
 		public static readonly List<string> drawn = new List<string>();
 
-		static void Draw(string kind, Rect position, Texture2D image)
+		// False in the Layout pass, which neither draws nor reports a press.
+		static bool Draw(string kind, Rect position, Texture2D image)
 		{
+			if (Event.current.type == EventType.Layout)
+				return false;
 			double rotation = Math.Round(Math.Atan2(matrix.m10, matrix.m00) * 180 / Math.PI, 2);
 			drawn.Add(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3}", kind, position, image ? image.name : "-", rotation));
+			return true;
 		}
 
 		public static bool Button(Rect position, Texture2D image)
 		{
-			Draw("Button", position, image);
-			return Input.Released(position);
+			return Draw("Button", position, image) && Input.Released(position);
 		}
 
 		public static bool RepeatButton(Rect position, Texture2D image)
 		{
-			Draw("RepeatButton", position, image);
-			return Input.Held(position);
+			return Draw("RepeatButton", position, image) && Input.Held(position);
 		}
 
 		public static void Label(Rect position, Texture2D image) { Draw("Label", position, image); }

@@ -41,17 +41,21 @@ public class DrivingTests
 	{
 		string output = Play.Run(Play.Level1, "touch 0 began 1185 530", "frame", "show wheelRL", "touch 0 ended 1185 530", "frame", "show wheelRR",
 			"touch 1 began 640 625", "touch 1 ended 640 625", "touch 0 began 1185 530", "frame", "show wheelRR",
-			"touch 2 began 1015 605", "show wheelFL", "touch 2 ended 1015 605", "show wheelFR");
+			"touch 2 began 1015 605", "show wheelFL", "touch 2 ended 1015 605", "show wheelFR",
+			"touch 0 began 1185 530", "touch 0 moved 640 300", "touch 0 ended 640 300", "frame", "show wheelRR", "touch 2 began 1015 605", "touch 2 canceled 1015 605", "show wheelFR");
 		Assert.Equal(new[] { "60", "0", "-60" }, Play.Values(output, "WheelCollider.motorTorque")[0..3]);
 		Assert.Equal(new[] { "150", "0" }, Play.Values(output, "WheelCollider.brakeTorque")[3..5]);
+		Assert.Equal(new[] { "0", "0" }, Play.Values(output, "WheelCollider.motorTorque")[5..7]);
+		Assert.Equal("0", Play.Value(output, "WheelCollider.brakeTorque"));
 	}
 
 	[Fact]
 	public void PedalsSetTheThrottleTheCarReads()
 	{
 		string output = Play.Run(Play.Free, "touch 0 began 1185 530", "frame", "show wheelRL", "touch 0 ended 1185 530", "frame", "show wheelRL",
-			"touch 1 began 1015 605", "frame", "show wheelRR");
-		Assert.Equal(new[] { "100", "0", "-100" }, Play.Values(output, "WheelCollider.motorTorque"));
+			"touch 1 began 1015 605", "frame", "show wheelRR", "touch 1 canceled 1015 605", "frame", "show wheelRR",
+			"touch 0 began 1185 530", "touch 0 moved 640 300", "touch 0 ended 640 300", "frame", "show wheelRR");
+		Assert.Equal(new[] { "100", "0", "-100", "0", "0" }, Play.Values(output, "WheelCollider.motorTorque"));
 	}
 
 	[Fact]
@@ -79,15 +83,16 @@ public class DrivingTests
 	{
 		string output = Play.Run(Play.Level1, "touch 0 began " + Play.WheelTop, "touch 0 moved " + Play.WheelRight,
 			"set wheelFL WheelCollider.rpm 100", "frame", "show meshFL", "set wheelFL Transform.position -0.8,2,1.3", "frame", "show meshFL");
-		Assert.Matches(@"position -0\.8,0\.4,1\.3\nrotation 6,13\.5,0", output);
+		Assert.Matches(@"position -0\.8,0\.4,1\.3\nrotation 10,13\.5,0", output);
 		Assert.Contains("position -0.8,1.8,1.3", output);
 	}
 
 	[Fact]
 	public void HornPlaysWhileHeld()
 	{
-		string output = Play.Run(Play.Level1, "touch 0 began 1252 382", "show controls", "touch 0 ended 1252 382", "show controls");
+		string output = Play.Run(Play.Level1, "touch 0 began 1252 382", "wait 1", "show controls", "touch 0 ended 1252 382", "show controls");
 		Assert.Equal(new[] { "true", "false" }, Play.Values(output, "AudioSource.isPlaying"));
+		Assert.Equal("1", Play.Values(output, "AudioSource.time")[0]);
 		Assert.Equal("kornaSes", Play.Value(output, "AudioSource.clip"));
 	}
 

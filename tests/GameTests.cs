@@ -66,9 +66,9 @@ public class GameTests
 	public void PauseMenuStopsTimeAndOffersSoundResumeRestartAndMainMenu()
 	{
 		string output = Play.Run(Play.Level1, "key n", "show", "gui", Play.Tap("700 400"), "show", Play.Tap("700 400"), "show",
-			Play.Tap("828 400"), "frame", "show", "click pause", "show", Play.Tap("572 400"), Play.Tap("444 400"));
-		Assert.Equal(new[] { "0", "0", "0", "1", "0" }, Play.Values(output, "Time.timeScale"));
-		Assert.Equal(new[] { "1", "0", "1", "1", "1" }, Play.Values(output, "AudioListener.volume"));
+			Play.Tap("828 400"), "frame", "show", "click pause", "show", Play.Tap("572 400"), "show", "key n", Play.Tap("444 400"));
+		Assert.Equal(new[] { "0", "0", "0", "1", "0", "1" }, Play.Values(output, "Time.timeScale"));
+		Assert.Equal(new[] { "1", "0", "1", "1", "1", "1" }, Play.Values(output, "AudioListener.volume"));
 		Assert.Contains("Button 384,360,120.96,79.2 guimainmenu 0\nButton 512,360,120.96,79.2 guirestart 0\n"
 			+ "Button 640,360,120.96,79.2 guiSound 0\nButton 768,360,120.96,79.2 guiexit 0", output);
 		Assert.Matches("scene: level1(.|\n)*scene: level1(.|\n)*scene: MainMenu", output);
