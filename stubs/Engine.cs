@@ -86,15 +86,13 @@ namespace UnityEngine
 		public static bool Frame()
 		{
 			Time.deltaTime = Time.timeScale / 60f;
-			foreach (GameObject o in objects)
-				foreach (Component c in o.components)
-					if (c is AudioSource && ((AudioSource)c).isPlaying)
-						((AudioSource)c).time += 1 / 60f;
 			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 			foreach (GameObject o in objects.ToArray())
 				foreach (Component c in o.components)
 					if (c is MonoBehaviour && ((MonoBehaviour)c).enabled)
 						scripts.Add((MonoBehaviour)c);
+					else if (c is AudioSource && ((AudioSource)c).isPlaying)
+						((AudioSource)c).time += 1 / 60f;
 			foreach (MonoBehaviour s in scripts)
 				if (started.Add(s))
 				{
