@@ -272,7 +272,6 @@ public class levelsecme2 : MonoBehaviour {
 	
 	public void OnGUI ()
 	{
-		 bool a = true;
 		
 		GUI.skin=skinGui;
 		
@@ -285,147 +284,147 @@ public class levelsecme2 : MonoBehaviour {
 				loadingGui.enabled=true;
 				Application.LoadLevel("level1");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui2) && level[0] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui2) && level[0]){
 				loadingGui.enabled=true;
 				Application.LoadLevel("level2");	
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 4 + 6,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui3) && level[1] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 4 + 6,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui3) && level[1]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level3");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 5 + 8,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui4) && level[2] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 5 + 8,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui4) && level[2]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level4");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 6 + 10,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui5) && level[3] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 6 + 10,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui5) && level[3]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level5");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 7 + 12,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui6) && level[4] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 7 + 12,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui6) && level[4]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level6");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 8 + 14,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui7) && level[5] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 8 + 14,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui7) && level[5]){
 			
 				loadingGui.enabled=true;
 				Application.LoadLevel("level7");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 9 + 16,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui8) && level[6] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 9 + 16,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui8) && level[6]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level8");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 10 + 18,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui9) && level[7] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 10 + 18,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui9) && level[7]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level9");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 11 + 20,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui10) && level[8] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 11 + 20,Screen.width / 13,Screen.width / 13,Screen.width / 13),gui10) && level[8]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level10");
 			}
 			
-			if(GUI.Button(new Rect(Screen.width / 13 * 2 + 2,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui11) && level[9] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 2 + 2,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui11) && level[9]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level11");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 3 + 4,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui12) && level[10] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 3 + 4,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui12) && level[10]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level12");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 4 + 6,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui13) && level[11] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 4 + 6,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui13) && level[11]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level13");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 5 + 8,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui14) && level[12] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 5 + 8,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui14) && level[12]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level14");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 6 + 10,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui15) && level[13] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 6 + 10,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui15) && level[13]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level15");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 7 + 12,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui16) && level[14] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 7 + 12,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui16) && level[14]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level16");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 8 + 14,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui17) && level[15] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 8 + 14,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui17) && level[15]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level17");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 9 + 16,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui18) && level[16] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 9 + 16,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui18) && level[16]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level18");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 10 + 18,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui19) && level[17] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 10 + 18,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui19) && level[17]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level19");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 11 + 20,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui20) && level[18] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 11 + 20,Screen.width / 13 * 2 + 2,Screen.width / 13,Screen.width / 13),gui20) && level[18]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level20");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 2 + 2,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui21) && level[19] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 2 + 2,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui21) && level[19]){
 
 				loadingGui.enabled=true;
 				Application.LoadLevel("level21");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 3 + 4,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui22) && level[20] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 3 + 4,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui22) && level[20]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level22");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 4 + 6,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui23) && level[21] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 4 + 6,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui23) && level[21]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level23");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 5 + 8,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui24) && level[22] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 5 + 8,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui24) && level[22]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level24");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 6 + 10,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui25) && level[23] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 6 + 10,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui25) && level[23]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level25");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 7 + 12,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui26) && level[24] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 7 + 12,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui26) && level[24]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level26");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 8 + 14,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui27) && level[25] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 8 + 14,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui27) && level[25]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level27");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 9 + 16,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui28) && level[26] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 9 + 16,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui28) && level[26]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level28");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 10 + 18,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui29) && level[27] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 10 + 18,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui29) && level[27]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level29");
 			}
-			if(GUI.Button(new Rect(Screen.width / 13 * 11 + 20,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui30) && level[28] == a){
+			if(GUI.Button(new Rect(Screen.width / 13 * 11 + 20,Screen.width / 13 * 3 + 4,Screen.width / 13,Screen.width / 13),gui30) && level[28]){
 				
 				loadingGui.enabled=true;
 				Application.LoadLevel("level30");

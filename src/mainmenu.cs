@@ -40,8 +40,6 @@ public class mainmenu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool isTrue;
-		isTrue = true;
 		GUI.skin = this.skinGui;
 		GUI.Label(new Rect((float)Screen.width * 0.1f, (float)10, (float)Screen.width * 0.8f, (float)Screen.height * 0.5f), this.logogui);
 		// The four centre buttons stack at 0.3, 0.4, 0.5 and 0.6 of the screen height, each 0.1
@@ -54,7 +52,7 @@ public class mainmenu : MonoBehaviour
 		{
 			// The flag, the icon and the volume are switched together so the button always shows
 			// the current state; AudioListener.volume is global and stays set across scene loads.
-			if (this.soundbool == isTrue)
+			if (this.soundbool)
 			{
 				this.soundbool = false;
 				this.sound = this.soundoff;

@@ -52,8 +52,6 @@ public class parkettiscripti : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool isTrue;
-		isTrue = true;
 		// Time-up panel. It reapplies timeScale 0 on every OnGUI call while shown.
 		if (zamanlama.timerUp <= 0)
 		{
@@ -77,19 +75,19 @@ public class parkettiscripti : MonoBehaviour
 		{
 			GUI.Label(new Rect((float)(Screen.width / 4), (float)1, (float)(Screen.width / 2), (float)(Screen.height / 4)), this.TryAgainTexture);
 			// Only one star flag is drawn. The first flag in this order wins.
-			if (this.sifirYildizbool == isTrue)
+			if (this.sifirYildizbool)
 			{
 				GUI.Box(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)150, (float)50), this.sifirYildiz);
 			}
-			else if (this.HasOneStar == isTrue)
+			else if (this.HasOneStar)
 			{
 				GUI.Box(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)150, (float)50), this.OneStarTexture);
 			}
-			else if (this.HasTwoStars == isTrue)
+			else if (this.HasTwoStars)
 			{
 				GUI.Box(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)150, (float)50), this.TwoStarTexture);
 			}
-			else if (this.HasThreeStars == isTrue)
+			else if (this.HasThreeStars)
 			{
 				GUI.Box(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)150, (float)50), this.ThreeStarTexture);
 			}

@@ -40,13 +40,11 @@ public class pausemenu : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool isTrue;
-		isTrue = true;
 		if (Input.GetKeyDown("n"))
 		{
 			pausemenu.GUIEnabled = !pausemenu.GUIEnabled;
 		}
-		if (pausemenu.GUIEnabled == isTrue)
+		if (pausemenu.GUIEnabled)
 		{
 			Time.timeScale = (float)0;
 		}

@@ -14,9 +14,7 @@ public class pausemenuacma : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		bool isTrue;
-		isTrue = true;
-		if (pausemenu.GUIEnabled == isTrue)
+		if (pausemenu.GUIEnabled)
 		{
 			pausemenu.GUIEnabled = false;
 		}
