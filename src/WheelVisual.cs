@@ -19,7 +19,7 @@ public class WheelVisual : MonoBehaviour
 		RaycastHit hit;
 		Vector3 wheelPosition;
 		// rpm/60 is revolutions per second. At 60 rpm that is 360 degrees per second.
-		base.transform.Rotate(this.myWheelCollider.rpm / (float)60 * 360 * Time.deltaTime, (float)0, (float)0);
+		base.transform.Rotate(this.myWheelCollider.rpm / 60 * 360 * Time.deltaTime, 0, 0);
 		float steerY = this.myWheelCollider.steerAngle - base.transform.localEulerAngles.z;
 		Vector3 angles = base.transform.localEulerAngles;
 		angles.y = steerY;

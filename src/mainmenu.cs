@@ -41,14 +41,14 @@ public class mainmenu : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = this.skinGui;
-		GUI.Label(new Rect((float)Screen.width * 0.1f, (float)10, (float)Screen.width * 0.8f, (float)Screen.height * 0.5f), this.logogui);
+		GUI.Label(new Rect(Screen.width * 0.1f, 10, Screen.width * 0.8f, Screen.height * 0.5f), this.logogui);
 		// The four centre buttons stack at 0.3, 0.4, 0.5 and 0.6 of the screen height, each 0.1
 		// tall, so they touch without overlapping.
-		if (GUI.Button(new Rect((float)Screen.width * 0.334f, (float)Screen.height * 0.5f - (float)Screen.height * 0.2f, (float)Screen.width * 0.33f, (float)Screen.height * 0.1f), this.start))
+		if (GUI.Button(new Rect(Screen.width * 0.334f, Screen.height * 0.5f - Screen.height * 0.2f, Screen.width * 0.33f, Screen.height * 0.1f), this.start))
 		{
 			Application.LoadLevel("levelseçme");
 		}
-		if (GUI.Button(new Rect((float)Screen.width * 0.334f, (float)Screen.height * 0.5f - (float)Screen.height * 0.1f, (float)Screen.width * 0.33f, (float)Screen.height * 0.1f), this.sound))
+		if (GUI.Button(new Rect(Screen.width * 0.334f, Screen.height * 0.5f - Screen.height * 0.1f, Screen.width * 0.33f, Screen.height * 0.1f), this.sound))
 		{
 			// The flag, the icon and the volume are switched together so the button always shows
 			// the current state; AudioListener.volume is global and stays set across scene loads.
@@ -56,45 +56,45 @@ public class mainmenu : MonoBehaviour
 			{
 				this.soundbool = false;
 				this.sound = this.soundoff;
-				AudioListener.volume = (float)0;
+				AudioListener.volume = 0;
 			}
 			else
 			{
 				this.soundbool = true;
 				this.sound = this.soundon;
-				AudioListener.volume = (float)1;
+				AudioListener.volume = 1;
 			}
 		}
-		if (GUI.Button(new Rect((float)Screen.width * 0.334f, (float)Screen.height * 0.5f, (float)Screen.width * 0.33f, (float)Screen.height * 0.1f), this.rate))
+		if (GUI.Button(new Rect(Screen.width * 0.334f, Screen.height * 0.5f, Screen.width * 0.33f, Screen.height * 0.1f), this.rate))
 		{
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.carparkingelite");
 		}
-		if (GUI.Button(new Rect((float)Screen.width * 0.334f, (float)Screen.height * 0.5f + (float)Screen.height * 0.1f, (float)Screen.width * 0.33f, (float)Screen.height * 0.1f), this.exit))
+		if (GUI.Button(new Rect(Screen.width * 0.334f, Screen.height * 0.5f + Screen.height * 0.1f, Screen.width * 0.33f, Screen.height * 0.1f), this.exit))
 		{
 			Application.Quit();
 		}
-		if (GUI.Button(new Rect((float)10, (float)Screen.height - (float)Screen.height * 0.11f, (float)Screen.width * 0.063f, (float)Screen.height * 0.11f), this.FacebookTexture))
+		if (GUI.Button(new Rect(10, Screen.height - Screen.height * 0.11f, Screen.width * 0.063f, Screen.height * 0.11f), this.FacebookTexture))
 		{
 			Application.OpenURL("https://www.facebook.com/ExampleStudio");
 		}
 		// Placed right after the Facebook button with the same width; at a width of 1000 they
 		// start at x = 10 and x = 73.
-		if (GUI.Button(new Rect((float)(10 + Screen.width * 0.063), (float)Screen.height - (float)Screen.height * 0.11f, (float)Screen.width * 0.063f, (float)Screen.height * 0.11f), this.TwitterTexture))
+		if (GUI.Button(new Rect((float)(10 + Screen.width * 0.063), Screen.height - Screen.height * 0.11f, Screen.width * 0.063f, Screen.height * 0.11f), this.TwitterTexture))
 		{
 			Application.OpenURL("https://twitter.com/ExampleStudio");
 		}
 		// Right-aligned with integer division: at a width of 1000 it starts at x = 790 and is 200
 		// wide.
-		if (GUI.Button(new Rect((float)(Screen.width - Screen.width / 5 - 10), (float)Screen.height - (float)Screen.height * 0.11f, (float)(Screen.width / 5), (float)Screen.height * 0.11f), this.othergui))
+		if (GUI.Button(new Rect(Screen.width - Screen.width / 5 - 10, Screen.height - Screen.height * 0.11f, Screen.width / 5, Screen.height * 0.11f), this.othergui))
 		{
 			Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
 		}
-		if (GUI.Button(new Rect((float)Screen.width * 0.325f, (float)Screen.height - (float)Screen.height * 0.2f, (float)Screen.width * 0.17f, (float)Screen.height * 0.17f), this.carpark2Gui))
+		if (GUI.Button(new Rect(Screen.width * 0.325f, Screen.height - Screen.height * 0.2f, Screen.width * 0.17f, Screen.height * 0.17f), this.carpark2Gui))
 		{
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.carparking3d");
 		}
 		// Sits right after the first promo button, at 0.325 + 0.17 = 0.495 of the width.
-		if (GUI.Button(new Rect((float)Screen.width * 0.325f + (float)Screen.width * 0.17f, (float)Screen.height - (float)Screen.height * 0.2f, (float)Screen.width * 0.17f, (float)Screen.height * 0.17f), this.carparkGui))
+		if (GUI.Button(new Rect(Screen.width * 0.325f + Screen.width * 0.17f, Screen.height - Screen.height * 0.2f, Screen.width * 0.17f, Screen.height * 0.17f), this.carparkGui))
 		{
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.pickupparking3d");
 		}

@@ -55,17 +55,17 @@ public class parkettiscripti : MonoBehaviour
 		// Time-up panel. It reapplies timeScale 0 on every OnGUI call while shown.
 		if (zamanlama.timerUp <= 0)
 		{
-			GUI.Label(new Rect((float)(Screen.width / 3), (float)1, (float)(Screen.width / 2), (float)(Screen.height / 4)), this.guicon);
-			Time.timeScale = (float)0;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width * 0.0945 - 10), (float)(Screen.height / 2 - 150), (float)Screen.width * 0.0945f, (float)Screen.height * 0.165f), this.guimainmenu))
+			GUI.Label(new Rect(Screen.width / 3, 1, Screen.width / 2, Screen.height / 4), this.guicon);
+			Time.timeScale = 0;
+			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width * 0.0945 - 10), Screen.height / 2 - 150, Screen.width * 0.0945f, Screen.height * 0.165f), this.guimainmenu))
 			{
 				Application.LoadLevel("mainmenu");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2 - 150), (float)Screen.width * 0.0945f, (float)Screen.height * 0.165f), this.guirestart))
+			if (GUI.Button(new Rect(Screen.width / 2, Screen.height / 2 - 150, Screen.width * 0.0945f, Screen.height * 0.165f), this.guirestart))
 			{
 				Application.LoadLevel(Application.loadedLevel);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width * 0.0945 + 10), (float)(Screen.height / 2 - 150), (float)Screen.width * 0.0945f, (float)Screen.height * 0.165f), this.guiexit))
+			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width * 0.0945 + 10), Screen.height / 2 - 150, Screen.width * 0.0945f, Screen.height * 0.165f), this.guiexit))
 			{
 				Application.LoadLevel("levelseçme");
 			}
@@ -73,33 +73,33 @@ public class parkettiscripti : MonoBehaviour
 		// Set only by OnCollisionEnter when the player reaches this spot.
 		if (this.parkGUI)
 		{
-			GUI.Label(new Rect((float)(Screen.width / 4), (float)1, (float)(Screen.width / 2), (float)(Screen.height / 4)), this.TryAgainTexture);
+			GUI.Label(new Rect(Screen.width / 4, 1, Screen.width / 2, Screen.height / 4), this.TryAgainTexture);
 			// Only one star flag is drawn. The first flag in this order wins.
 			if (this.sifirYildizbool)
 			{
-				GUI.Box(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)150, (float)50), this.sifirYildiz);
+				GUI.Box(new Rect(Screen.width / 2, Screen.height / 2, 150, 50), this.sifirYildiz);
 			}
 			else if (this.HasOneStar)
 			{
-				GUI.Box(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)150, (float)50), this.OneStarTexture);
+				GUI.Box(new Rect(Screen.width / 2, Screen.height / 2, 150, 50), this.OneStarTexture);
 			}
 			else if (this.HasTwoStars)
 			{
-				GUI.Box(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)150, (float)50), this.TwoStarTexture);
+				GUI.Box(new Rect(Screen.width / 2, Screen.height / 2, 150, 50), this.TwoStarTexture);
 			}
 			else if (this.HasThreeStars)
 			{
-				GUI.Box(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)150, (float)50), this.ThreeStarTexture);
+				GUI.Box(new Rect(Screen.width / 2, Screen.height / 2, 150, 50), this.ThreeStarTexture);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width * 0.0945 - 10), (float)(Screen.height / 2 - 150), (float)Screen.width * 0.0945f, (float)Screen.height * 0.165f), this.guimainmenu))
+			if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width * 0.0945 - 10), Screen.height / 2 - 150, Screen.width * 0.0945f, Screen.height * 0.165f), this.guimainmenu))
 			{
 				Application.LoadLevel("levelseçme");
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2 - 150), (float)Screen.width * 0.0945f, (float)Screen.height * 0.165f), this.guirestart))
+			if (GUI.Button(new Rect(Screen.width / 2, Screen.height / 2 - 150, Screen.width * 0.0945f, Screen.height * 0.165f), this.guirestart))
 			{
 				Application.LoadLevel(Application.loadedLevel);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width * 0.0945 + 10), (float)(Screen.height / 2 - 150), (float)Screen.width * 0.0945f, (float)Screen.height * 0.165f), this.guinext))
+			if (GUI.Button(new Rect((float)(Screen.width / 2 + Screen.width * 0.0945 + 10), Screen.height / 2 - 150, Screen.width * 0.0945f, Screen.height * 0.165f), this.guinext))
 			{
 				Application.LoadLevel(this.levelNext);
 			}
@@ -119,11 +119,11 @@ public class parkettiscripti : MonoBehaviour
 		if (colison.gameObject.tag == "Player")
 		{
 			this.parkGUI = true;
-			Time.timeScale = (float)0;
+			Time.timeScale = 0;
 			if (zamanlama.firsttimer - zamanlama.timerUp < zamanlama.firsttimer * 0.2f)
 			{
 				this.HasThreeStars = true;
-				this.skor = (float)3;
+				this.skor = 3;
 				// PlayerPrefs.GetInt returns 0 for a missing key. The first positive result is
 				// therefore always saved, and after that only a better score overwrites it.
 				if (this.skor > PlayerPrefs.GetInt(this.levelName))
@@ -134,7 +134,7 @@ public class parkettiscripti : MonoBehaviour
 			if (zamanlama.firsttimer - zamanlama.timerUp >= zamanlama.firsttimer * 0.2f && zamanlama.firsttimer - zamanlama.timerUp < zamanlama.firsttimer * 0.5f)
 			{
 				this.HasTwoStars = true;
-				this.skor = (float)2;
+				this.skor = 2;
 				if (this.skor > PlayerPrefs.GetInt(this.levelName))
 				{
 					PlayerPrefs.SetInt(this.levelName, (int)this.skor);
@@ -143,7 +143,7 @@ public class parkettiscripti : MonoBehaviour
 			if (zamanlama.firsttimer - zamanlama.timerUp >= zamanlama.firsttimer * 0.5f && zamanlama.firsttimer - zamanlama.timerUp < zamanlama.firsttimer * 0.8f)
 			{
 				this.HasOneStar = true;
-				this.skor = (float)1;
+				this.skor = 1;
 				if (this.skor > PlayerPrefs.GetInt(this.levelName))
 				{
 					PlayerPrefs.SetInt(this.levelName, (int)this.skor);
@@ -152,7 +152,7 @@ public class parkettiscripti : MonoBehaviour
 			if (zamanlama.firsttimer - zamanlama.timerUp >= zamanlama.firsttimer * 0.8f)
 			{
 				this.sifirYildizbool = true;
-				this.skor = (float)0;
+				this.skor = 0;
 				// This never writes, because the stored value read back is 0 or more. A zero-star
 				// park neither creates nor lowers a saved score.
 				if (this.skor > PlayerPrefs.GetInt(this.levelName))

@@ -46,11 +46,11 @@ public class pausemenu : MonoBehaviour
 		}
 		if (pausemenu.GUIEnabled)
 		{
-			Time.timeScale = (float)0;
+			Time.timeScale = 0;
 		}
 		else
 		{
-			Time.timeScale = (float)1;
+			Time.timeScale = 1;
 		}
 	}
 
@@ -60,20 +60,20 @@ public class pausemenu : MonoBehaviour
 		{
 			// The four buttons start at 0.3, 0.4, 0.5 and 0.6 of the width. Each is 0.0945 wide,
 			// leaving a small gap between them.
-			if (GUI.Button(new Rect((float)Screen.width * 0.5f - (float)Screen.width * 0.2f, (float)(Screen.height / 2), (float)Screen.width * 0.0945f, (float)Screen.height * 0.11f), this.guimainmenu))
+			if (GUI.Button(new Rect(Screen.width * 0.5f - Screen.width * 0.2f, Screen.height / 2, Screen.width * 0.0945f, Screen.height * 0.11f), this.guimainmenu))
 			{
 				Application.LoadLevel("mainmenu");
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.5f - (float)Screen.width * 0.1f, (float)(Screen.height / 2), (float)Screen.width * 0.0945f, (float)Screen.height * 0.11f), this.guirestart))
+			if (GUI.Button(new Rect(Screen.width * 0.5f - Screen.width * 0.1f, Screen.height / 2, Screen.width * 0.0945f, Screen.height * 0.11f), this.guirestart))
 			{
 				this.RestartYapma();
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.5f, (float)(Screen.height / 2), (float)Screen.width * 0.0945f, (float)Screen.height * 0.11f), this.guiSound))
+			if (GUI.Button(new Rect(Screen.width * 0.5f, Screen.height / 2, Screen.width * 0.0945f, Screen.height * 0.11f), this.guiSound))
 			{
-				AudioListener.volume = (AudioListener.volume == (float)0) ? (float)1 : (float)0;
+				AudioListener.volume = (AudioListener.volume == 0) ? 1 : 0;
 			}
 			// Only closes the menu. The next Update then restores timeScale to 1.
-			if (GUI.Button(new Rect((float)Screen.width * 0.5f + (float)Screen.width * 0.1f, (float)(Screen.height / 2), (float)Screen.width * 0.0945f, (float)Screen.height * 0.11f), this.guiexit))
+			if (GUI.Button(new Rect(Screen.width * 0.5f + Screen.width * 0.1f, Screen.height / 2, Screen.width * 0.0945f, Screen.height * 0.11f), this.guiexit))
 			{
 				pausemenu.GUIEnabled = !pausemenu.GUIEnabled;
 			}

@@ -20,7 +20,7 @@ public class zamanlama : MonoBehaviour
 
 	public virtual void Start()
 	{
-		Time.timeScale = (float)1;
+		Time.timeScale = 1;
 		carpma.gameover = false;
 		// The full level duration, captured once. Star grading measures elapsed time against it.
 		zamanlama.firsttimer = this.timer;
