@@ -40,7 +40,7 @@ public class CarControleScript : MonoBehaviour
 		public virtual void  Start (){
 				// Puts the centre of mass at the body's local origin, whatever the collider shape
 				// would give.
-				rigidbody.centerOfMass = new Vector3(0, 0,  0);
+				rigidbody.centerOfMass = Vector3.zero;
 				SetValues(); 
 		}
 			
@@ -60,8 +60,8 @@ public class CarControleScript : MonoBehaviour
 		public virtual void  Update (){
 				WheelPosition();
 				EngineSound();
-				// -1 is SleepTimeout.NeverSleep, so the screen stays on while driving.
-				Screen.sleepTimeout = -1;
+				// The screen stays on while driving.
+				Screen.sleepTimeout = SleepTimeout.NeverSleep;
 				
 				if(Input.GetKeyDown (KeyCode.Escape))
 				Application.LoadLevel("levelseçme");
