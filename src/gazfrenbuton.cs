@@ -47,26 +47,26 @@ public class gazfrenbuton : MonoBehaviour
 		// pressed again.
 		if (ileri==true) motorIleri = 1.2f; else motorIleri = -1.2f;
 		
-		foreach( Touch ua in Input.touches)
+		foreach( Touch touch in Input.touches)
 		{
 			
 			// The touch y is flipped so it matches the GUI rects.
-			Vector2 a = new Vector2(ua.position.x, Screen.height-ua.position.y);
+			Vector2 guiPoint = new Vector2(touch.position.x, Screen.height-touch.position.y);
 			
-			if (ua.phase == TouchPhase.Began && gazButonRect.Contains(a))
+			if (touch.phase == TouchPhase.Began && gazButonRect.Contains(guiPoint))
 			{
 				motorInput = motorIleri ; // Bu değişken CarControleScript scriptinde kullanılıyor
-				gazParmak = ua.fingerId;
+				gazParmak = touch.fingerId;
 			}
 			
 			// The finger that pressed a button lets it go, wherever that finger ends or is
 			// canceled.
-			if ((ua.phase == TouchPhase.Ended || ua.phase == TouchPhase.Canceled) && ua.fingerId == gazParmak)
+			if ((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && touch.fingerId == gazParmak)
 				motorInput = 0;
 			
-			if (ua.phase == TouchPhase.Began && frenButonRect.Contains(a))
+			if (touch.phase == TouchPhase.Began && frenButonRect.Contains(guiPoint))
 			{
-				frenParmak = ua.fingerId;
+				frenParmak = touch.fingerId;
 				// Brakes only the front wheels. CarControleScript rewrites the rear motor torque
 				// every FixedUpdate.
 				wheelFR.brakeTorque = 150;
@@ -76,7 +76,7 @@ public class gazfrenbuton : MonoBehaviour
 				wheelRL.motorTorque = 0;
 			}
 			
-			if ((ua.phase == TouchPhase.Ended || ua.phase == TouchPhase.Canceled) && ua.fingerId == frenParmak)
+			if ((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && touch.fingerId == frenParmak)
 			{
 				wheelFR.brakeTorque = 0;
 				wheelFL.brakeTorque = 0;
@@ -85,7 +85,7 @@ public class gazfrenbuton : MonoBehaviour
 				wheelRL.motorTorque = 0;
 			}
 			
-			if (ua.phase == TouchPhase.Began && vitesButonRect.Contains(a))
+			if (touch.phase == TouchPhase.Began && vitesButonRect.Contains(guiPoint))
 				ileri = !ileri;
 		}
 		}
