@@ -102,12 +102,12 @@ public class CarControleScript : MonoBehaviour
 				// Lerp clamps the factor to 0..1, so the angle at or above lowestSteerAtSpeed is
 				// highSpeedSteerAngel.
 				float speedFactor = rigidbody.velocity.magnitude / lowestSteerAtSpeed;
-				float tempValue = Mathf.Lerp(lowSpeedSteerAngel, highSpeedSteerAngel, speedFactor);
+				float steerAngle = Mathf.Lerp(lowSpeedSteerAngel, highSpeedSteerAngel, speedFactor);
 				// The wheel angle is scaled by -egim/100. At egim 400 and speed 0: 15 * -4 = -60
 				// degrees.
-				tempValue = tempValue *(-direksiyon.direksiyonEgim / 3000 * 30);
-				wheelFR.steerAngle = tempValue;
-				wheelFL.steerAngle = tempValue;
+				steerAngle = steerAngle *(-direksiyon.direksiyonEgim / 3000 * 30);
+				wheelFR.steerAngle = steerAngle;
+				wheelFL.steerAngle = steerAngle;
 		}
 		
 		public virtual void  WheelPosition (){
