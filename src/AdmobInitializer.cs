@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class AdmobInitializer : MonoBehaviour
 {
-	public AdmobInitializer()
-	{
-	}
-
 	/// <summary>
 	/// Runs once. Test devices are added before the interstitial is requested.
 	/// </summary>

@@ -6,10 +6,6 @@ public class WheelVisual : MonoBehaviour
 {
 	public WheelCollider myWheelCollider;
 
-	public WheelVisual()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

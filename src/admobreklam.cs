@@ -1,8 +1,5 @@
 [System.Serializable]
 public class admobreklam : UnityEngine.MonoBehaviour {
-    public admobreklam() {
-    }
-
     public void Start() {
         AdmobCall.AddTestDevice("YOUR_TEST_DEVICE_ID_1");
         AdmobCall.AddTestDevice("YOUR_TEST_DEVICE_ID_2");
@@ -11,8 +8,5 @@ public class admobreklam : UnityEngine.MonoBehaviour {
     }
 
     public void Update() {
-    }
-
-    public void Main() {
     }
 }

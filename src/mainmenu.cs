@@ -34,10 +34,6 @@ public class mainmenu : MonoBehaviour
 
 	public Texture2D carpark2Gui;
 
-	public mainmenu()
-	{
-	}
-
 	public virtual void OnGUI()
 	{
 		GUI.skin = this.skinGui;

@@ -42,10 +42,6 @@ public class parkettiscripti : MonoBehaviour
 
 	public float skor;
 
-	public parkettiscripti()
-	{
-	}
-
 	public virtual void Update()
 	{
 	}

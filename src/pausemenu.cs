@@ -21,14 +21,6 @@ public class pausemenu : MonoBehaviour
 
 	public int switchDegis;
 
-	public pausemenu()
-	{
-	}
-
-	static pausemenu()
-	{
-	}
-
 	public virtual void Start()
 	{
 		pausemenu.GUIEnabled = false;

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class pausemenuacma : MonoBehaviour
 {
-	public pausemenuacma()
-	{
-	}
-
 	/// <summary>
 	/// Needs a collider on this object. Update in pausemenu applies the matching time scale on the
 	/// next frame.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class timescale : MonoBehaviour
 {
-	public timescale()
-	{
-	}
-
 	/// <summary>
 	/// timeScale persists across scene loads, so a pause or level end that set it to 0 would
 	/// otherwise carry into this scene.

@@ -14,10 +14,6 @@ public class zamanlama : MonoBehaviour
 	[NonSerialized]
 	public static float timerUp;
 
-	public zamanlama()
-	{
-	}
-
 	public virtual void Start()
 	{
 		Time.timeScale = 1;
